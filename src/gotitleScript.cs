@@ -19,7 +19,7 @@ public void gotitlePush()
 {
 // The record rises only when the newest stage is cleared without losing. It is saved under
 // "score".
-if(titleScript.stagelevel==titleScript.maxstage && remiliaScript.loseflg==0)
+if(titleScript.stagelevel==titleScript.maxstage && remiliaScript.loseflg==0 && huranlifeScript.fillamount==0)
 {
 titleScript.maxstage++;
 PlayerPrefs.SetInt("score",titleScript.maxstage);

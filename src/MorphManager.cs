@@ -1,0 +1,13 @@
+public class MorphManager {
+	
+	/// <summary>
+	/// The morph panels of a model.
+	/// </summary>
+	public enum PanelType {
+		Base,
+		EyeBrow,
+		Eye,
+		Lip,
+		Other,
+	}
+}
