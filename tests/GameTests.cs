@@ -183,8 +183,9 @@ public class GameTests
         Assert.Equal(0.9f, Fill(scene, "hpmidoriScript"), 4);
         Play(scene, "frames 10", "Atarihajime", "frames 1");
         Assert.Equal(0.8f, Fill(scene, "hpmidoriScript"), 4);
-        Play(scene, "Oraaa", "frames 1");
+        Play(scene, "Oraoraoraora", "Oraaa", "frames 1");
         Assert.Equal(0.99f, Fill(scene, "huranlifeScript"), 4);
+        Assert.Equal(2, scene["remiliaScript"].GetComponent<Animator>().GetInteger("battle"));
     }
 
     [Fact]
