@@ -27,6 +27,7 @@ public class Scene
     };
 
     readonly List<GameObject> objects = new List<GameObject>();
+    readonly List<Action> updates = new List<Action>();
 
     public Scene()
     {
@@ -38,6 +39,9 @@ public class Scene
                 objects.Add(new GameObject(name, components.Append(game.GetType(name)).ToArray()));
         foreach (var o in objects)
             Call(o, "Start", BindingFlags.NonPublic);
+        foreach (var o in objects)
+            if (Method(o, "Update", BindingFlags.NonPublic) is MethodInfo update)
+                updates.Add(update.CreateDelegate<Action>(o.GetComponent<MonoBehaviour>()));
     }
 
     public GameObject this[string name] => objects.Find(o => o.name == name);
@@ -50,8 +54,8 @@ public class Scene
 
     public void Frame()
     {
-        foreach (var o in objects)
-            Call(o, "Update", BindingFlags.NonPublic);
+        foreach (var update in updates)
+            update();
         Input.tapped = false;
     }
 
