@@ -9,14 +9,10 @@ public class yarinaosiScript : MonoBehaviour {
 
     void Update () {
 
-        // The retry button appears on game over only once an ad is ready; otherwise it keeps its
-        // previous scale.
+        // The retry button appears on game over, whether or not an ad is ready.
         if(remiliaScript.gameoverflg==1)
         {
-            if (Advertisement.IsReady())
-            {
-                GetComponent<RectTransform>().localScale = new Vector3(1f, 1f, 1f);
-            }
+            GetComponent<RectTransform>().localScale = new Vector3(1f, 1f, 1f);
         }
         else
         {

@@ -149,6 +149,18 @@ public class GameTests
         scene = GameOver();
         Play(scene, "yarinaosiButtonPush", "frames 1");
         Assert.DoesNotContain("ads shown", scene.Run("show"));
+
+        // Offline no ad is ready, and the retry button still shows.
+        UnityEngine.Advertisements.Advertisement.offline = true;
+        try
+        {
+            scene = GameOver();
+            Assert.True(Visible(scene, "yarinaosiScript"));
+        }
+        finally
+        {
+            UnityEngine.Advertisements.Advertisement.offline = false;
+        }
     }
 
     [Fact]

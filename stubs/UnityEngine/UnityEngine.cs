@@ -7,6 +7,7 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 
 [assembly: InternalsVisibleTo("Host")]
+[assembly: InternalsVisibleTo("Tests")]
 
 namespace UnityEngine
 {
