@@ -55,9 +55,9 @@ public class remiliaScript : MonoBehaviour {
             GetComponent<Animator>().SetInteger("kaihi", 1);
         }
 
-                // Exact float compare works because roukaScript clamps euz to exactly 18.7 on
-                // arrival.
-                if (roukaScript.euz == 18.7f)
+        // Exact float compare works because roukaScript clamps euz to exactly 18.7 on
+        // arrival.
+        if (roukaScript.euz == 18.7f)
         {
             toutyaku = 1;
             // While oraora counts down the attack pose is held, except during a dodge.
