@@ -71,7 +71,7 @@ if(0.8<=rantantei && rantantei<=1f)
 GetComponent<Animator>().SetInteger("kougeki",5);
 }
 
-// Attacks stop once the rival's life is gone or the player has lost.
+// Attacks stop once the boss's own life is gone or the player has lost.
 if(cameraScript.battlemode==1 && huranlifeScript.fillamount!=0 && remiliaScript.loseflg==0)
 {
 }else

@@ -14,7 +14,7 @@ if(titleScript.titleflg==0)
 euz+=roukaScript.idouryou;
 }else
 {
-// 44.5 is past 0.76, so the next frame respawns the knife.
+// 44.5 is past 0.76, so the check below respawns the knife at once.
 euz=44.5f;
 }
 

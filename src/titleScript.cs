@@ -27,7 +27,7 @@ public class titleScript : MonoBehaviour {
         }
 	}
 	/// <summary>
-	/// Stage sets run length huranmade: 300 to 700 in steps of 50 up to stage 7, then 660, 680,
+	/// Stage sets run length huranmade: 300 to 600 in steps of 50 up to stage 7, then 660, 680,
 	/// 700, then +20 per stage to 1500 at stage 50; any other stage leaves the previous value.
 	/// </summary>
 	public void titlePush(){
